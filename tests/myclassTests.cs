@@ -1,0 +1,75 @@
+using Xunit;
+
+// One class: every run of main() shares the static rooms and the Console.
+public class myclassTests
+{
+	// Drives main() with one typed line per entry; the script ends on x.
+	static string run(params string[] lines)
+	{
+		System.IO.StringWriter output = new System.IO.StringWriter();
+		System.Console.SetIn(new System.IO.StringReader(string.Join("\n", lines) + "\nx\n"));
+		System.Console.SetOut(output);
+		myclass.main();
+		return output.ToString();
+	}
+
+	[Fact]
+	public void menuShowsAtStartAndOnHelp()
+	{
+		string output = run("help");
+		Assert.Equal(2, output.Split("Motel $7.75 Advanced Scheduling System").Length - 1);
+		Assert.Contains("Enter Command: ", output);
+	}
+
+	[Fact]
+	public void checkInStoresNameAndRateOrTheDefaultRate()
+	{
+		string output = run("i", "5", "Eve", "8", "i", "6", "Bob", "", "d", "5", "d", "6");
+		Assert.Contains(" * Checked in!", output);
+		Assert.Contains("5\tFalse\t$8\tEve\n", output);
+		Assert.Contains("6\tFalse\t$7.75\tBob\n", output);
+	}
+
+	[Fact]
+	public void detailsShowOneRoomAndAllRooms()
+	{
+		string output = run("d", "", "d", "5", "i", "7", "Ann", "9", "i", "3", "Al", "4", "d", "");
+		Assert.Contains("Capacity: 0%", output);
+		Assert.Contains("5\tTrue\t$0\tVacant\n", output);
+	}
+
+	[Fact]
+	public void checkOutFreesTheRoom()
+	{
+		string output = run("i", "3", "Alice", "10.5", "o", "3", "d", "3");
+		Assert.Contains("Successfully checked 'Alice' out of Room #3!", output);
+		Assert.Contains("3\tTrue\t$0\tVacant\n", output);
+	}
+
+	[Fact]
+	public void statisticsCountOccupiedRoomsAndIncome()
+	{
+		string output = run("i", "3", "Alice", "10.5", "i", "4", "Bobby", "2", "o", "3", "s");
+		Assert.Contains("Rooms Occupied: 1\tAverage Occupant Name Length: 5", output);
+		Assert.Contains("Receivable Income: $2\tAverage Rate: $2\tIncome Received: $10.5", output);
+		Assert.Contains("Total: $12.5", output);
+	}
+
+	[Fact]
+	public void exitEndsTheLoop()
+	{
+		System.Console.SetIn(new System.IO.StringReader("exit\n"));
+		System.Console.SetOut(new System.IO.StringWriter());
+		myclass.main();
+	}
+
+	[Fact]
+	public void errorPathsAreAnswered()
+	{
+		string output = run("i", "3", "Al", "4", "i", "3", "o", "4", "d", "101", "foo");
+		Assert.Contains(" * Unable to check into Room #3", output);
+		Assert.Contains(" * Room #4 is not occupied!", output);
+		Assert.Contains("That room number does not exist!", output);
+		Assert.Contains("!Unknown Option", output);
+	}
+}
