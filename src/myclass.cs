@@ -119,6 +119,10 @@ public partial class myclass
 		} // Show all rooms
 		else{ // Keep track of room capacity
 			int vacants = 0, countOcc = 0, countVac = 0;
+			if(System.Array.IndexOf(vacancy, false) >= 0) // Only print header there is important info
+			{ System.Console.Write("\nRoom #\tVacant\tRent\tTenant(s) \n");
+				printRuler();
+			}
 			int i;
 			for(i = 0; i < 100; i++)
 			{  if(isVacant(i)) // If the room is vacant
@@ -131,11 +135,6 @@ public partial class myclass
 				{ countOcc++;
 					System.Console.Write(rooms[i] + 1 + "\t" + vacancy[i] + "\t$" + rates[i] + "\t" + occupants[i] + "\n");
 				}
-			}
-			// The header prints after the rows, so it appears beneath them.
-			if(countOcc + countVac > 0) // Only print header there is important info
-			{ System.Console.Write("\nRoom #\tVacant\tRent\tTenant(s) \n");
-				printRuler();
 			}
 			System.Console.Write("\n");
 			// Integer percentage of all rooms in use, reserved ones included. For example, 25

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 // One class: every run of main() shares the static rooms and the Console.
@@ -31,11 +32,18 @@ public class myclassTests
 	}
 
 	[Fact]
-	public void detailsShowOneRoomAndAllRooms()
+	public void detailsShowOneRoomAndAllRoomsBeneathTheHeader()
 	{
 		string output = run("d", "", "d", "5", "i", "7", "Ann", "9", "i", "3", "Al", "4", "d", "");
-		Assert.Contains("Capacity: 0%", output);
+		string empty = output.Substring(0, output.IndexOf("Capacity: 0%"));
+		Assert.DoesNotContain("Room #", empty);
 		Assert.Contains("5\tTrue\t$0\tVacant\n", output);
+		string all = output.Substring(output.LastIndexOf("rooms: "));
+		int[] order = { all.IndexOf("Room #\tVacant\tRent\tTenant(s)"), all.IndexOf(new string('-', 80)),
+			all.IndexOf("3\tFalse\t$4\tAl\n"), all.IndexOf("7\tFalse\t$9\tAnn\n"),
+			all.IndexOf("Capacity: 2%\tOccupied Rooms: 2\tReserved Rooms: 0") };
+		Assert.True(order[0] >= 0);
+		Assert.Equal(order.OrderBy(x => x), order);
 	}
 
 	[Fact]
