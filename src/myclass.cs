@@ -160,13 +160,13 @@ public partial class myclass
 				nameLengths += (occupants[i]).Length;
 			}
 		}
-		// Integer division truncates, so name lengths of 5 and 6 give 5. The zero guard avoids
+		// Integer division truncates, so name lengths of 5 and 6 give 5. The zero guards avoid
 		// dividing by zero when no room is occupied.
 		int averageNameLength = occupiedRooms > 0 ? nameLengths / occupiedRooms : 0;
 		printRuler();
 		System.Console.Write("Statistics: \n");
 		System.Console.Write(" - Rooms Occupied: " + occupiedRooms + "\tAverage Occupant Name Length: " + averageNameLength + "\n");
-		System.Console.Write(" - Receivable Income: $" + projectedIncome + "\tAverage Rate: $" + projectedIncome / occupiedRooms + "\tIncome Received: $" + earned + "\n");
+		System.Console.Write(" - Receivable Income: $" + projectedIncome + "\tAverage Rate: $" + (occupiedRooms > 0 ? projectedIncome / occupiedRooms : 0) + "\tIncome Received: $" + earned + "\n");
 		System.Console.Write(" - Total: $" + (projectedIncome + earned));
 		System.Console.Write("\n");
 		printRuler();
@@ -210,9 +210,9 @@ public partial class myclass
 			if(option.CompareTo("details") == 0 || option.CompareTo("d") == 0)
 			{ System.Console.Write(" - Enter room number or press enter for all rooms: ");
 				string str = System.Console.ReadLine();
-				// An empty entry becomes "0" so int.Parse has a number to read.
+				// An empty entry becomes "0", and one that is not a number reads as 0 too.
 				if (str.Length <= 0) { str = "0"; }
-				targetRoom = int.Parse(str);
+				int.TryParse(str, out targetRoom);
 				// Staff type 1-based room numbers and the arrays are 0-based. An empty entry
 				// becomes "0" and then -1, which printDetails treats as "all rooms".
 				--targetRoom;
@@ -224,7 +224,7 @@ public partial class myclass
 			{ System.Console.Write(" - Enter room number being checked in: ");
 				string str = System.Console.ReadLine();
 				if (str.Length <= 0) { str = "0"; }
-				targetRoom = int.Parse(str);
+				int.TryParse(str, out targetRoom);
 				--targetRoom;
 				// Legal Operations
 				if(isVacant(targetRoom))
@@ -238,9 +238,9 @@ public partial class myclass
 						System.Console.Write(" - Nightly Rate or enter for $7.75: ");
 						string x = System.Console.ReadLine();
 						if (x.Length <= 0) { x = "0"; }
-						targetRoomRate = float.Parse(x);
-						// Both an empty entry (parsed as "0") and a typed 0 give the default $7.75
-						// rate.
+						float.TryParse(x, out targetRoomRate);
+						// An empty entry (parsed as "0"), one that is not a number and a typed 0 all
+						// give the default $7.75 rate.
 						if(targetRoomRate == 0) { targetRoomRate = 7.75f; }
 						// Finalize check-in operation
 						if(checkIn(targetRoom, targetRoomName, targetRoomRate))
@@ -261,10 +261,10 @@ public partial class myclass
 			{ System.Console.Write(" - Enter room number checking out: ");
 				string str = System.Console.ReadLine();
 				if (str.Length <= 0) { str = "0"; }
-				targetRoom = int.Parse(str);
+				int.TryParse(str, out targetRoom);
 				--targetRoom;
 				// Legal Options
-				if(isVacant(targetRoom))
+				if(targetRoom < 0 || targetRoom > 99 || isVacant(targetRoom)) // No such room, or it is free
 				{ System.Console.Write(" * Room #" + (targetRoom + 1) + " is not occupied! \n\n"); }
 				else
 				{ earned += rates[targetRoom];

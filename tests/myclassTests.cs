@@ -25,10 +25,11 @@ public class myclassTests
 	[Fact]
 	public void checkInStoresNameAndRateOrTheDefaultRate()
 	{
-		string output = run("i", "5", "Eve", "8", "i", "6", "Bob", "", "d", "5", "d", "6");
+		string output = run("i", "5", "Eve", "8", "i", "6", "Bob", "", "i", "8", "Cy", "abc", "d", "5", "d", "6", "d", "8");
 		Assert.Contains(" * Checked in!", output);
 		Assert.Contains("5\tFalse\t$8\tEve\n", output);
 		Assert.Contains("6\tFalse\t$7.75\tBob\n", output);
+		Assert.Contains("8\tFalse\t$7.75\tCy\n", output);
 	}
 
 	[Fact]
@@ -74,9 +75,12 @@ public class myclassTests
 	[Fact]
 	public void errorPathsAreAnswered()
 	{
-		string output = run("i", "3", "Al", "4", "i", "3", "o", "4", "d", "101", "foo");
+		string output = run("i", "3", "Al", "4", "i", "3", "i", "abc", "o", "4", "o", "", "o", "101", "d", "101", "foo");
 		Assert.Contains(" * Unable to check into Room #3", output);
+		Assert.Contains(" * Unable to check into Room #0", output);
 		Assert.Contains(" * Room #4 is not occupied!", output);
+		Assert.Contains(" * Room #0 is not occupied!", output);
+		Assert.Contains(" * Room #101 is not occupied!", output);
 		Assert.Contains("That room number does not exist!", output);
 		Assert.Contains("!Unknown Option", output);
 	}
