@@ -40,7 +40,7 @@ public partial class myclass
 		return vacancy[r];
 	}
 
-	/// <	summary>
+	/// <summary>
 	/// Returns true if room is
 	/// able to be reserved for myclass check in
 	/// </summary>
@@ -56,7 +56,6 @@ public partial class myclass
 
 
 	/// <summary>
-
 	/// Returns true when
 	/// new client has been checked into room
 	/// </summary>
@@ -77,7 +76,6 @@ public partial class myclass
 	}
 
 	/// <summary>
-
 	/// Returns true if this operation completes
 	/// successfully, should stay vacant
 	/// </summary>
