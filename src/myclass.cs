@@ -36,8 +36,7 @@ public partial class myclass
 	{
 		if(room < 0 || room > 99) // Make sure room exists
 		{ return false; }
-		int r = room;
-		return vacancy[r];
+		return vacancy[room];
 	}
 
 	/// <summary>
@@ -152,10 +151,10 @@ public partial class myclass
 		float projectedIncome = 0;
 		int i;
 		for(i = 0; i < 100; i++)
-		{ if(!isVacant(i) && (occupants[i].CompareTo("Vacant")) != 0) // Vacancy & reserve means occupied
+		{ if(!isVacant(i) && occupants[i].CompareTo("Vacant") != 0) // Vacancy & reserve means occupied
 			{ occupiedRooms++;
 				projectedIncome += rates[i];
-				nameLengths += (occupants[i]).Length;
+				nameLengths += occupants[i].Length;
 			}
 		}
 		// Integer division truncates, so name lengths of 5 and 6 give 5. The zero guards avoid
@@ -180,7 +179,7 @@ public partial class myclass
 		// User commands and options by instinct
 		string option;
 		int targetRoom;
-		bool keepAlive, opt1, opt2;
+		bool keepAlive, opt1;
 		// Additional details during check-in for a room
 		string targetRoomName = "";
 		float targetRoomRate = 7.75f;
@@ -228,11 +227,10 @@ public partial class myclass
 				if(isVacant(targetRoom))
 				{ if(reserve(targetRoom))
 					{ System.Console.Write(" - Guest Name: ");
-						string y = System.Console.ReadLine();
+						targetRoomName = System.Console.ReadLine();
 						// An empty name is stored as "0", which keeps the room from reading
 						// "Vacant" and so counts it as occupied.
-						if (y.Length <= 0) { y = "0"; }
-						targetRoomName = y;
+						if (targetRoomName.Length <= 0) { targetRoomName = "0"; }
 						System.Console.Write(" - Nightly Rate or enter for $7.75: ");
 						string x = System.Console.ReadLine();
 						if (x.Length <= 0) { x = "0"; }
@@ -244,7 +242,7 @@ public partial class myclass
 						if(checkIn(targetRoom, targetRoomName, targetRoomRate))
 						{ System.Console.Write(" * Checked in!\n\n"); }
 						else
-						{ opt2 = release(targetRoom);
+						{ release(targetRoom);
 							System.Console.Write(" * Failed checking in to Room #" + (targetRoom + 1) + "\n\n");
 						}
 					}
