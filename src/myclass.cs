@@ -115,7 +115,7 @@ public partial class myclass
 			System.Console.Write(rooms[room] + 1 + "\t" + vacancy[room] + "\t$" + rates[room] + "\t" + occupants[room] + "\n");
 		} // Show all rooms
 		else{ // Keep track of room capacity
-			int vacants = 0, countOcc = 0, countVac = 0;
+			int vacants = 0, countOcc = 0, countReserved = 0;
 			if(System.Array.IndexOf(vacancy, false) >= 0) // Only print header there is important info
 			{ System.Console.Write("\nRoom #\tVacant\tRent\tTenant(s) \n");
 				printRuler();
@@ -125,7 +125,7 @@ public partial class myclass
 			{  if(isVacant(i)) // If the room is vacant
 				{ vacants++; } // Then increment count of vacant rooms
 				else if (occupants[i].CompareTo("Vacant") == 0)
-				{ countVac++;
+				{ countReserved++;
 					System.Console.Write(rooms[i] + 1 + "\t" + vacancy[i] + "\t$" + rates[i] + "\t" + occupants[i] + "\n");
 				} // Room should be reserved and undergoing check-in!
 				else // Null would mean unchecked in, this means otherwise
@@ -136,7 +136,7 @@ public partial class myclass
 			System.Console.Write("\n");
 			// Integer percentage of all rooms in use, reserved ones included. For example, 25
 			// occupied plus 5 reserved out of 100 gives 30.
-			System.Console.Write("Capacity: " + (countOcc + countVac) * 100 / rooms.Length + "%\tOccupied Rooms: " + countOcc + "\tReserved Rooms: " + countVac + "\n");
+			System.Console.Write("Capacity: " + (countOcc + countReserved) * 100 / rooms.Length + "%\tOccupied Rooms: " + countOcc + "\tReserved Rooms: " + countReserved + "\n");
 		}
 		System.Console.Write("\n");
 	}
@@ -179,7 +179,7 @@ public partial class myclass
 		// User commands and options by instinct
 		string option;
 		int targetRoom;
-		bool keepAlive, opt1;
+		bool keepAlive, validOption;
 		// Additional details during check-in for a room
 		string targetRoomName = "";
 		float targetRoomRate = 7.75f;
@@ -194,14 +194,14 @@ public partial class myclass
 			// keepAlive is reset to false on every pass, so the command prompt at the end is shown
 			// each time.
 			keepAlive = false;
-			opt1 = false;
+			validOption = false;
 			if(option.CompareTo("help") == 0 || option.CompareTo("?") == 0 || option.CompareTo("h") == 0)
 			{ printRuler();
 				System.Console.Write("Motel $7.75 Advanced Scheduling System \n\n");
 				System.Console.Write(" -Options:\t(d) Details | (i) Check In | (o) Check Out | (s) Statistics \n");
 				printRuler();
 				System.Console.Write("\n");
-				opt1 = true;
+				validOption = true;
 			}
 
 			if(option.CompareTo("details") == 0 || option.CompareTo("d") == 0)
@@ -214,7 +214,7 @@ public partial class myclass
 				// becomes "0" and then -1, which printDetails treats as "all rooms".
 				--targetRoom;
 				printDetails(targetRoom);
-				opt1 = true;
+				validOption = true;
 			}
 
 			if(option.CompareTo("check in") == 0 || option.CompareTo("Check In") == 0 || option.CompareTo("i") == 0)
@@ -251,7 +251,7 @@ public partial class myclass
 				} // Reserve failed; check-in halted
 				else
 				{ System.Console.Write(" * Unable to check into Room #" + (targetRoom + 1) + "\n\n"); }
-				opt1 = true;
+				validOption = true;
 			}
 			if(option.CompareTo("check out") == 0 || option.CompareTo("Check Out") == 0 || option.CompareTo("o") == 0)
 			{ System.Console.Write(" - Enter room number checking out: ");
@@ -269,14 +269,14 @@ public partial class myclass
 					// still in occupants when it is read.
 					System.Console.Write(" * Successfully checked '" + occupants[targetRoom] + "' out of Room #" + (targetRoom + 1) + "!\n\n");
 					checkOut(targetRoom); }
-				opt1 = true;
+				validOption = true;
 			} // End check out opt
 
 			if(option.CompareTo("s") == 0 || option.CompareTo("Statistics") == 0 || option.CompareTo("statistics") == 0 || option.CompareTo("statistic") == 0 || option.CompareTo("Statistic") == 0)
 			{ printStats();
-				opt1 = true; }
+				validOption = true; }
 
-			if(!opt1) // Invalid input
+			if(!validOption) // Invalid input
 			{ System.Console.Write("!Unknown Option. Type 'help' for more options \n\n"); }
 
 			if(!keepAlive) // If user needs an indefinite time, do not prompt
