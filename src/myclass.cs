@@ -121,7 +121,7 @@ public partial class myclass
 				printRuler();
 			}
 			int i;
-			for(i = 0; i < 100; i++)
+			for(i = 0; i < rooms.Length; i++)
 			{  if(isVacant(i)) // If the room is vacant
 				{ vacants++; } // Then increment count of vacant rooms
 				else if (occupants[i].CompareTo("Vacant") == 0)
@@ -150,7 +150,7 @@ public partial class myclass
 		int occupiedRooms = 0, nameLengths = 0;
 		float projectedIncome = 0;
 		int i;
-		for(i = 0; i < 100; i++)
+		for(i = 0; i < rooms.Length; i++)
 		{ if(!isVacant(i) && occupants[i].CompareTo("Vacant") != 0) // Vacancy & reserve means occupied
 			{ occupiedRooms++;
 				projectedIncome += rates[i];

@@ -8,7 +8,7 @@ public partial class myclass
 	/// </summary>
 	public static int initialize()
 	{
-		for(int i = 0; i < 100; i++)
+		for(int i = 0; i < rooms.Length; i++)
 		{ rooms[i] = i; // Printed as i + 1
 			occupants[i] = "Vacant";
 			rates[i] = 0;
